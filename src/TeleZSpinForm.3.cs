@@ -164,7 +164,7 @@ namespace TeleZPinConfig
             if (radioButtonRecallPresets.Checked == true) //Recall Presets
             {
                 // Recall path: clears the highlights, marks this button, then sends the speed for
-                // slot 1 before the recall itself.
+                // preset 0x00 before the recall itself.
                 SetAllPresetButtonsWhite();
                 disableMouseLeave = true;
                 buttonPreset1.BackColor = System.Drawing.Color.GreenYellow;
@@ -236,7 +236,7 @@ namespace TeleZPinConfig
             }
         }
         /// <summary>
-        /// Same flow as preset 1, for VISCA preset 0x01 and speed slot 2.
+        /// Same flow as preset 1, for VISCA preset 0x01.
         /// </summary>
         private void buttonPreset2_Click(object? sender, EventArgs e)
         {
@@ -307,7 +307,7 @@ namespace TeleZPinConfig
             }
         }
         /// <summary>
-        /// Same flow as preset 1, for VISCA preset 0x02 and speed slot 3.
+        /// Same flow as preset 1, for VISCA preset 0x02.
         /// </summary>
         private void buttonPreset3_Click(object? sender, EventArgs e)
         {
@@ -380,7 +380,7 @@ namespace TeleZPinConfig
             }
         }
         /// <summary>
-        /// Same flow as preset 1, for VISCA preset 0x03 and speed slot 4. Here the speed is sent
+        /// Same flow as preset 1, for VISCA preset 0x03. Here the speed is sent
         /// before the button colours are reset.
         /// </summary>
         private void buttonPreset4_Click(object? sender, EventArgs e)
@@ -454,7 +454,7 @@ namespace TeleZPinConfig
             }
         }
         /// <summary>
-        /// Same flow as preset 1, for VISCA preset 0x04 and speed slot 5.
+        /// Same flow as preset 1, for VISCA preset 0x04.
         /// </summary>
         private void buttonPreset5_Click(object? sender, EventArgs e)
         {
@@ -527,7 +527,7 @@ namespace TeleZPinConfig
             }
         }
         /// <summary>
-        /// Same flow as preset 1, for VISCA preset 0x05 and speed slot 6.
+        /// Same flow as preset 1, for VISCA preset 0x05.
         /// </summary>
         private void buttonPreset6_Click(object? sender, EventArgs e)
         {
@@ -602,8 +602,8 @@ namespace TeleZPinConfig
         /// <summary>
         /// Stores a speed for a preset slot on the selected device, using the current speedByte.
         /// Recall calls this just before sending the recall command, so the move to the preset runs
-        /// at the current speed. num is the button number 1 to 6 as passed by the caller; it goes
-        /// into the command unchanged.
+        /// at the current speed. num is the button number 1 to 6 as passed by the caller; the
+        /// command names preset num - 1, the preset that the recall names.
         /// </summary>
         private void SetPresetSpeed(byte num)
         {
@@ -627,7 +627,7 @@ namespace TeleZPinConfig
                 i = 0;
                 }
             myMessage[i++] = 0x81; myMessage[i++] = 0x01; myMessage[i++] = 0x7e; myMessage[i++] = 0x01;
-            myMessage[i++] = 0x0b; myMessage[i++] = num;
+            myMessage[i++] = 0x0b; myMessage[i++] = (byte)(num - 1);
             myMessage[i++] = speedByte;
             // 255 is the 0xFF VISCA terminator. The extra zero is written without moving i, so it
             // only marks the end inside the 20-byte buffer.
@@ -744,6 +744,107 @@ namespace TeleZPinConfig
         public void Device2IPChanged(string txt)
         {
             labelDevice2_IP.Text = txt;
+        }
+        public void Device3IPChanged(string txt)
+        {
+            labelDevice3_IP.Text = txt;
+        }
+        public void Device4IPChanged(string txt)
+        {
+            labelDevice4_IP.Text = txt;
+        }
+        /// <summary>
+        /// The saved ceiling-mount flag of device 1 to 4. Any other number gives false.
+        /// </summary>
+        private bool GetDeviceCeilingMount(int device)
+        {
+            if (device == 1) return TeleZSpinConfig.Properties.Settings.Default.Device1CeilingMount;
+            else if (device == 2) return TeleZSpinConfig.Properties.Settings.Default.Device2CeilingMount;
+            else if (device == 3) return TeleZSpinConfig.Properties.Settings.Default.Device3CeilingMount;
+            else if (device == 4) return TeleZSpinConfig.Properties.Settings.Default.Device4CeilingMount;
+            return false;
+        }
+        /// <summary>
+        /// Stops the pan/tilt move of the selected device.
+        /// </summary>
+        private void buttonMoveStop_Click(object? sender, EventArgs? e)
+        {
+            SendPanTiltDrive(0x03, 0x03);
+            moving = false;
+        }
+        /// <summary>
+        /// Holding a move button drives the selected device; p is 01 left, 02 right, 03 none and
+        /// q is 01 up, 02 down, 03 none.
+        /// </summary>
+        private void buttonMoveUp_MouseDown(object? sender, MouseEventArgs e) { StartMove(0x03, 0x01); }
+        private void buttonMoveDown_MouseDown(object? sender, MouseEventArgs e) { StartMove(0x03, 0x02); }
+        private void buttonMoveLeft_MouseDown(object? sender, MouseEventArgs e) { StartMove(0x01, 0x03); }
+        private void buttonMoveRight_MouseDown(object? sender, MouseEventArgs e) { StartMove(0x02, 0x03); }
+        private void buttonMoveUpLeft_MouseDown(object? sender, MouseEventArgs e) { StartMove(0x01, 0x01); }
+        private void buttonMoveUpRight_MouseDown(object? sender, MouseEventArgs e) { StartMove(0x02, 0x01); }
+        private void buttonMoveDownLeft_MouseDown(object? sender, MouseEventArgs e) { StartMove(0x01, 0x02); }
+        private void buttonMoveDownRight_MouseDown(object? sender, MouseEventArgs e) { StartMove(0x02, 0x02); }
+        private void buttonMove_MouseUp(object? sender, MouseEventArgs e)
+        {
+            buttonMoveStop_Click(sender, e);
+        }
+        /// <summary>
+        /// Leaving a move button stops the device, unless a preset recall is running.
+        /// </summary>
+        private void buttonMove_MouseLeave(object? sender, EventArgs e)
+        {
+            if (disableMouseLeave == false)
+            {
+                buttonMoveStop_Click(sender, e);
+            }
+        }
+        private void StartMove(byte pan, byte tilt)
+        {
+            SendPanTiltDrive(pan, tilt);
+            moving = true;
+            disableMouseLeave = false;
+        }
+        /// <summary>
+        /// Sends 81 01 06 01 ss ss 0p 0q FF at the speed bar's speed, framed and addressed like
+        /// the preset commands.
+        /// </summary>
+        private void SendPanTiltDrive(byte pan, byte tilt)
+        {
+            byte[] myMessage = new byte[20];
+            int i = 0;
+            string ipaddress = string.Empty;
+            // Sony VISCA header with payload length 0x09, the length of the command below.
+            if (protocol == Globals.SONY_VISCA)
+                {
+                myMessage[i++] = 0x01; myMessage[i++] = 0x00; myMessage[i++] = 0x00; myMessage[i++] = 0x09; myMessage[i++] = 0x00; myMessage[i++] = 0x00; myMessage[i++] = 0x00; myMessage[i++] = 0x00;
+                }
+            myMessage[i++] = 0x81; myMessage[i++] = 0x01; myMessage[i++] = 0x06; myMessage[i++] = 0x01;
+            myMessage[i++] = speedByte; myMessage[i++] = speedByte; myMessage[i++] = pan; myMessage[i++] = tilt;
+            myMessage[i++] = 0xff; myMessage[i] = 0x00;
+
+            if (selectedDevice == 1) ipaddress = labelDevice1_IP.Text;
+            else if (selectedDevice == 2) ipaddress = labelDevice2_IP.Text;
+            else if (selectedDevice == 3) ipaddress = labelDevice3_IP.Text;
+            else if (selectedDevice == 4) ipaddress = labelDevice4_IP.Text;
+            if (ipaddress == string.Empty)
+            {
+                MessageBox.Show("Open Settings to assign an IP Address", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            MyUDPClient mySender = new MyUDPClient(ipaddress, port, port);
+            if (mySender.udpSend(myMessage) == false)
+            {
+                return;
+            }
+            Thread.Sleep(100);
+        }
+        /// <summary>
+        /// The speed bar sets the speed of the moves and preset recalls that follow.
+        /// </summary>
+        private void vScrollBarSpeed_Scroll(object? sender, ScrollEventArgs e)
+        {
+            speedByte = (byte)e.NewValue;
+            labelSpeed.Text = e.NewValue.ToString();
         }
     }
 }

@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Concurrent;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using TeleZPinConfig;
+using TeleZSpinConfig.Properties;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TeleZSpinConfig.Tests
+{
+    /// <summary>
+    /// Runs each test on its own UI thread against a new main form, with the settings back at
+    /// their defaults, the changed-field flags clear and the module commands sent to this machine.
+    /// </summary>
+    public abstract class FormHarness
+    {
+        protected FormHarness()
+        {
+            Settings.Default.Reset();
+            Settings.Default["broadcastIP"] = "127.0.0.1";
+            foreach (FieldInfo flag in typeof(Globals).GetFields().Where(f => f.FieldType == typeof(bool)))
+                flag.SetValue(null, false);
+        }
+
+        // Mono's Windows Forms posts every background worker's completion to the first thread
+        // that made a control, so all tests share one UI thread.
+        private static readonly BlockingCollection<Action> uiWork = StartUiThread();
+
+        private static BlockingCollection<Action> StartUiThread()
+        {
+            BlockingCollection<Action> work = new BlockingCollection<Action>();
+            Thread thread = new Thread(() => { foreach (Action action in work.GetConsumingEnumerable()) action(); });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            return work;
+        }
+
+        protected static void OnUiThread(Action body)
+        {
+            Exception error = null;
+            using (ManualResetEventSlim done = new ManualResetEventSlim())
+            {
+                uiWork.Add(() =>
+                {
+                    try { body(); }
+                    catch (Exception e) { error = e; }
+                    finally
+                    {
+                        foreach (Form form in Application.OpenForms.Cast<Form>().ToArray()) form.Dispose();
+                        done.Set();
+                    }
+                });
+                done.Wait();
+            }
+            if (error != null) throw new Exception("UI thread failed", error);
+        }
+
+        protected static TeleZSpinForm ShowForm()
+        {
+            TeleZSpinForm form = new TeleZSpinForm();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>Pumps the UI thread until the condition holds.</summary>
+        protected static void WaitFor(Func<bool> condition, int seconds = 10)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        protected static T Get<T>(object form, string field)
+        {
+            return (T)form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        protected static string Text(object form, string control)
+        {
+            return Get<Control>(form, control).Text;
+        }
+
+        protected static void Call(object form, string method, params object[] args)
+        {
+            form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
+        }
+
+        /// <summary>Types into a box as a user does: enter it, change the text, leave it.</summary>
+        protected static void Edit(object form, string box, string handler, string text)
+        {
+            Call(form, handler + "Enter", null, EventArgs.Empty);
+            Get<TextBox>(form, box).Text = text;
+            Call(form, handler + "Leave", null, EventArgs.Empty);
+        }
+    }
+}
