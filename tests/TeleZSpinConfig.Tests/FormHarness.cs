@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Concurrent;
+using System.Configuration;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -13,14 +15,24 @@ using Xunit;
 namespace TeleZSpinConfig.Tests
 {
     /// <summary>
-    /// Runs each test on its own UI thread against a new main form, with the settings back at
-    /// their defaults, the changed-field flags clear and the module commands sent to this machine.
+    /// Runs each test on the shared UI thread against a new main form, with the settings as at a
+    /// first start, the changed-field flags clear and the module commands sent to this machine.
     /// </summary>
     public abstract class FormHarness
     {
+        // Mono keeps user settings under XDG_DATA_HOME: the tests keep theirs in a folder of their
+        // own, emptied before each test.
+        private static readonly string settingsFolder = Path.Combine(Path.GetTempPath(), "TeleZSpinConfig.Tests");
+
+        static FormHarness()
+        {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", settingsFolder);
+        }
+
         protected FormHarness()
         {
-            Settings.Default.Reset();
+            if (Directory.Exists(settingsFolder)) Directory.Delete(settingsFolder, true);
+            typeof(Settings).GetField("defaultInstance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, SettingsBase.Synchronized(new Settings()));
             Settings.Default["broadcastIP"] = "127.0.0.1";
             foreach (FieldInfo flag in typeof(Globals).GetFields().Where(f => f.FieldType == typeof(bool)))
                 flag.SetValue(null, false);

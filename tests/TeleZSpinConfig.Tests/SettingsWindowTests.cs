@@ -24,13 +24,10 @@ namespace TeleZSpinConfig.Tests
                 Assert.Equal("Stage Left", Text(form, "buttonSelectDevice3"));
                 Assert.Equal("127.0.0.4", Text(form, "labelDevice3_IP"));
 
-                Settings.Default.Reload();
-                TeleZSpinForm next = ShowForm();
-                Assert.Equal("Stage Left", Text(next, "buttonSelectDevice3"));
-                Assert.Equal("127.0.0.4", Text(next, "labelDevice3_IP"));
-                Assert.Equal("Serial VISCA", Text(next, "labelProtocol"));
-                Call(next, "buttonSelectDevice3_Click", null, null);
-                Assert.Equal("TeleSpinIP", Text(next, "labelDeviceType"));
+                // A new instance reads what was saved, as the next start does.
+                Settings saved = new Settings();
+                Assert.Equal(new object[] { "Stage Left", "127.0.0.4", Globals.TELESPINIP, Globals.SERIAL_VISCA, "Device 1" },
+                    new object[] { saved.Device3Name, saved.Device3IP, saved.Device3Type, saved.protocol, saved.Device1Name });
             });
         }
     }
