@@ -612,7 +612,7 @@ namespace TeleZPinConfig
             string ipaddress = string.Empty;
             // Over Sony VISCA the command gets an 8-byte header. 0x01 0x00 is the payload type,
             // 0x00 0x08 is the payload length, and four zero bytes form the sequence number. The
-            // length 8 counts the command below: 81 01 7E 01 0B num speed FF. If the command
+            // length 8 counts the command below: 81 01 7E 01 0B (num - 1) speed FF. If the command
             // changes, this length must change with it.
             if (protocol == Globals.SONY_VISCA)
                 {
