@@ -21,6 +21,22 @@ namespace TeleZSpinConfig.Tests
             WaitFor(() => !Get<BackgroundWorker>(form, "backgroundWorkerGetDeviceInfo").IsBusy && Text(form, "textBoxStatus").StartsWith("Settings displayed"));
         }
 
+        /// <summary>Searches two stand-in devices and shows the settings of the second.</summary>
+        private static void WithSecondDeviceShown(Action<TeleZSpinForm, DeviceStandIn> test)
+        {
+            using (DeviceStandIn devices = new DeviceStandIn(2))
+            {
+                devices.Start();
+                OnUiThread(() =>
+                {
+                    TeleZSpinForm form = ShowForm();
+                    Search(form);
+                    ShowRow(form, 1);
+                    test(form, devices);
+                });
+            }
+        }
+
         private static string FirstItem(TeleZSpinForm form, string combo)
         {
             return (string)Get<ComboBox>(form, combo).Items[0];
@@ -59,81 +75,60 @@ namespace TeleZSpinConfig.Tests
         [Fact]
         public void ClickingADeviceShowsItsModuleAndRobotSettings()
         {
-            using (DeviceStandIn devices = new DeviceStandIn(2))
+            WithSecondDeviceShown((form, devices) =>
             {
-                devices.Start();
-                OnUiThread(() =>
-                {
-                    TeleZSpinForm form = ShowForm();
-                    Search(form);
-                    ShowRow(form, 1);
-                    Assert.Equal(new[] { "1.0.2", "127.0.0.3", "255.0.0.0", "127.0.0.1", "127.0.0.1", "1259" },
-                        new[] { "textBoxFWVer", "textBoxIPAddress", "textBoxSubNetMask", "textBoxGateWay", "textBoxDNS", "textBoxTeleZPort" }.Select(b => Text(form, b)));
-                    Assert.Equal("UDP Server", FirstItem(form, "comboBoxIPMode"));
-                    Assert.Equal("VISCA", FirstItem(form, "comboBoxProtocol"));
-                    Assert.False(Get<TextBox>(form, "textBoxControllerIP").Enabled);
-                });
-            }
+                Assert.Equal(new[] { "1.0.2", "127.0.0.3", "255.0.0.0", "127.0.0.1", "127.0.0.1", "1259" },
+                    new[] { "textBoxFWVer", "textBoxIPAddress", "textBoxSubNetMask", "textBoxGateWay", "textBoxDNS", "textBoxTeleZPort" }.Select(b => Text(form, b)));
+                Assert.Equal("UDP Server", FirstItem(form, "comboBoxIPMode"));
+                Assert.Equal("VISCA", FirstItem(form, "comboBoxProtocol"));
+                Assert.False(Get<TextBox>(form, "textBoxControllerIP").Enabled);
+            });
         }
 
         [Fact]
         public void AClientWorkModeOpensTheControllerFieldsAndAServerModeGreysThem()
         {
-            using (DeviceStandIn devices = new DeviceStandIn(1))
+            WithSecondDeviceShown((form, devices) =>
             {
-                devices.Start();
-                OnUiThread(() =>
-                {
-                    TeleZSpinForm form = ShowForm();
-                    Search(form);
-                    ShowRow(form, 0);
-                    ComboBox mode = Get<ComboBox>(form, "comboBoxIPMode");
-                    mode.SelectedIndex = mode.Items.IndexOf("UDP Client");
-                    Assert.Equal(Globals.com_udpClient, Globals.saveWorkMode);
-                    Assert.True(Get<TextBox>(form, "textBoxControllerIP").Enabled);
-                    Assert.Equal("127.0.0.1", Text(form, "textBoxControllerIP"));
-                    Assert.Equal("Unsaved Changes, Click Save Settings", Text(form, "textBoxStatus"));
+                ComboBox mode = Get<ComboBox>(form, "comboBoxIPMode");
+                mode.SelectedIndex = mode.Items.IndexOf("UDP Client");
+                Assert.Equal(Globals.com_udpClient, Globals.saveWorkMode);
+                Assert.True(Get<TextBox>(form, "textBoxControllerIP").Enabled);
+                Assert.Equal("127.0.0.1", Text(form, "textBoxControllerIP"));
+                Assert.Equal("Unsaved Changes, Click Save Settings", Text(form, "textBoxStatus"));
 
-                    mode.SelectedIndex = mode.Items.IndexOf("TCP Server");
-                    Assert.Equal(Globals.com_tcpServer, Globals.saveWorkMode);
-                    Assert.False(Get<TextBox>(form, "textBoxControllerPort").Enabled);
-                });
-            }
+                mode.SelectedIndex = mode.Items.IndexOf("TCP Server");
+                Assert.Equal(Globals.com_tcpServer, Globals.saveWorkMode);
+                Assert.False(Get<TextBox>(form, "textBoxControllerPort").Enabled);
+            });
         }
 
         [Fact]
         public void SavingWritesTheChangesToModuleAndRobotAndAReadShowsThem()
         {
-            using (DeviceStandIn devices = new DeviceStandIn(2))
+            WithSecondDeviceShown((form, devices) =>
             {
-                devices.Start();
-                OnUiThread(() =>
-                {
-                    TeleZSpinForm form = ShowForm();
-                    Search(form);
-                    ShowRow(form, 1);
-                    Edit(form, "textBoxGateWay", "TeleZGateWay", "127.0.0.9");
-                    Edit(form, "textBoxTeleZPort", "TeleZSpinPort", "1300");
-                    ComboBox protocol = Get<ComboBox>(form, "comboBoxProtocol");
-                    protocol.SelectedIndex = protocol.Items.IndexOf("Pelco-D");
-                    Assert.Equal("Unsaved Changes, Click Save Settings", Text(form, "textBoxStatus"));
+                Edit(form, "textBoxGateWay", "TeleZGateWay", "127.0.0.9");
+                Edit(form, "textBoxTeleZPort", "TeleZSpinPort", "1300");
+                ComboBox protocol = Get<ComboBox>(form, "comboBoxProtocol");
+                protocol.SelectedIndex = protocol.Items.IndexOf("Pelco-D");
+                Assert.Equal("Unsaved Changes, Click Save Settings", Text(form, "textBoxStatus"));
 
-                    Call(form, "buttonSaveSettings_Click", null, EventArgs.Empty);
-                    WaitFor(() => !Text(form, "textBoxStatus").StartsWith("Busy"), 20);
-                    Assert.StartsWith("Settings Saved", Text(form, "textBoxStatus"));
-                    Assert.Equal(new[] { "device 2: write basic settings", "device 2: write basic settings", "device 2: write port settings", "device 2: reset module", "device 2: PROTO=4" },
-                        devices.Lines.Where(l => l.Contains("write") || l.Contains("reset") || l.Contains("PROTO=")));
+                Call(form, "buttonSaveSettings_Click", null, EventArgs.Empty);
+                WaitFor(() => !Text(form, "textBoxStatus").StartsWith("Busy"), 20);
+                Assert.StartsWith("Settings Saved", Text(form, "textBoxStatus"));
+                Assert.Equal(new[] { "device 2: write basic settings", "device 2: write basic settings", "device 2: write port settings", "device 2: reset module", "device 2: PROTO=4" },
+                    devices.Lines.Where(l => l.Contains("write") || l.Contains("reset") || l.Contains("PROTO=")));
 
-                    ShowRow(form, 1);
-                    Assert.Equal("127.0.0.9", Text(form, "textBoxGateWay"));
-                    Assert.Equal("1300", Text(form, "textBoxTeleZPort"));
-                    Assert.Equal("Pelco-D", FirstItem(form, "comboBoxProtocol"));
+                ShowRow(form, 1);
+                Assert.Equal("127.0.0.9", Text(form, "textBoxGateWay"));
+                Assert.Equal("1300", Text(form, "textBoxTeleZPort"));
+                Assert.Equal("Pelco-D", FirstItem(form, "comboBoxProtocol"));
 
-                    Call(form, "buttonSaveSettings_Click", null, EventArgs.Empty);
-                    WaitFor(() => !Text(form, "textBoxStatus").StartsWith("Busy"));
-                    Assert.Equal("No changed values, save not initiated [TeleZSpin 2]", Text(form, "textBoxStatus"));
-                });
-            }
+                Call(form, "buttonSaveSettings_Click", null, EventArgs.Empty);
+                WaitFor(() => !Text(form, "textBoxStatus").StartsWith("Busy"));
+                Assert.Equal("No changed values, save not initiated [TeleZSpin 2]", Text(form, "textBoxStatus"));
+            });
         }
 
         [Fact]
