@@ -182,7 +182,8 @@ namespace TeleZPinConfig
             textBoxStatus.Text = "Please Wait: Retriving Device Info, Can Take up to 10 Seconds";
             textBoxStatus.BackColor = Color.Yellow;
             groupBoxSelectedTeleZSpin.Enabled = true;
-            rowClicked = e.RowIndex;
+            // A row keeps the index of its search record, which the grid's order need not follow.
+            rowClicked = (int)dataGridView1.Rows[e.RowIndex].Tag;
             buttonSearch.Visible = false;
             byte[] tmpByteArrayDevName = new byte[16];
             // The device name sits in the 16 bytes starting at offset 19 of the discovery record.
@@ -216,6 +217,7 @@ namespace TeleZPinConfig
             IOTTmp.SetCommandBuff(Globals.multIOTList[rowClicked]);
             if (!IOTTmp.DisplayBasicSettings(Globals.multIOTList[rowClicked]))
             {
+                e.Result = false;
             }
             byte[] tmpByteArrayDevName = new byte[16];
             Buffer.BlockCopy(Globals.multIOTList[rowClicked], 19, tmpByteArrayDevName, 0, tmpByteArrayDevName.Length);
@@ -224,6 +226,17 @@ namespace TeleZPinConfig
 
         private void backgroundWorkerGetDeviceInfo_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // A failed read leaves the earlier device's values in Globals: none are shown, and
+            // Save stays hidden.
+            if (e.Error != null || e.Result is false)
+            {
+                textBoxStatus.Text = "Error! Unable to read settings for: [ " + Globals.devName;
+                textBoxStatus.Text += " ]";
+                textBoxStatus.BackColor = Color.OrangeRed;
+                buttonSearch.Visible = true;
+                labelBusy.Visible = false;
+                return;
+            }
             // Copy Readings to form display
             if(Globals.teleZSpinIP !=null)textBoxIPAddress.Text = Globals.teleZSpinIP.ToString();
             // An empty firmware string is how a failed read is signalled, so the field is marked
@@ -644,12 +657,18 @@ namespace TeleZPinConfig
                     // dash-separated hex pairs, such as "00-1A-2B-3C-4D-5E".
                     Buffer.BlockCopy(Globals.multIOTList[i], 9, tmpByteArray, 0, tmpByteArray.Length);
                     macStr = BitConverter.ToString(tmpByteArray);
-                    dataGridView1.Rows.Add(ipStr, devNameStr, macStr);
+                    dataGridView1.Rows[dataGridView1.Rows.Add(ipStr, devNameStr, macStr)].Tag = i;
                     labelClickOnDevice.Visible = true;
-                    textBoxStatus.Text = "OK, " + numRows.ToString() + " Device(s) Found";
+                    textBoxStatus.Text = "OK, " + dataGridView1.Rows.Count.ToString() + " Device(s) Found";
                     textBoxStatus.BackColor = System.Drawing.Color.GreenYellow;
                     buttonSearch.Enabled = true;
                 }
+            }
+            buttonSearch.Enabled = true;
+            if (dataGridView1.Rows.Count == 0)
+            {
+                textBoxStatus.Text = "No Device(s) Found";
+                textBoxStatus.BackColor = System.Drawing.Color.OrangeRed;
             }
         }
 

@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Concurrent;
 using System.ComponentModel;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using TeleZPinConfig;
 using TeleZSpinDevice;
@@ -142,10 +146,79 @@ namespace TeleZSpinConfig.Tests
                     devices.Start();
                     Search(form);
                 }
-                ShowRow(form, 0);
-                Assert.Equal("Error,Check PC's IP Config", Text(form, "textBoxFWVer"));
-                Assert.Equal("Error,Check PC's IP Config", Text(form, "comboBoxProtocol"));
+                Call(form, "dataGridView1_CellContentClick", null, new DataGridViewCellEventArgs(1, 0));
+                WaitFor(() => !Get<BackgroundWorker>(form, "backgroundWorkerGetDeviceInfo").IsBusy && Text(form, "textBoxStatus").StartsWith("Error!"));
+                Assert.StartsWith("Error! Unable to read settings for: [ TeleZSpin 1", Text(form, "textBoxStatus"));
+                Assert.False(Get<Button>(form, "buttonSaveSettings").Visible);
             });
+        }
+
+        [Fact]
+        public void AnAnswerThatIsNotASearchRecordIsNeitherListedNorRead()
+        {
+            byte[] other = SearchAnswer(2, 0x20), robot = SearchAnswer(1, 0x09);
+            using (ModuleAnswers module = new ModuleAnswers(other))
+            {
+                OnUiThread(() =>
+                {
+                    TeleZSpinForm form = ShowForm();
+                    Search(form);
+                    Assert.Equal("No Device(s) Found", Text(form, "textBoxStatus"));
+                    Assert.True(Get<Button>(form, "buttonSearch").Enabled);
+
+                    module.Answers = new[] { other, robot };
+                    Search(form);
+                    Call(form, "dataGridView1_CellContentClick", null, new DataGridViewCellEventArgs(1, 0));
+                    WaitFor(() => !Get<BackgroundWorker>(form, "backgroundWorkerGetDeviceInfo").IsBusy);
+                    Assert.Equal(robot.Skip(9).Take(6), module.Taken.First(c => c[2] == 3).Skip(3).Take(6));
+                });
+            }
+        }
+
+        private static byte[] SearchAnswer(byte command, byte macEnd)
+        {
+            byte[] answer = new byte[36];
+            answer[0] = 0xff;
+            answer[1] = 0x24;
+            answer[2] = command;
+            answer[14] = macEnd;
+            return answer;
+        }
+
+        /// <summary>
+        /// Plays the modules' side of 127.0.0.1:1500 where the stand-in cannot: answers each search
+        /// with the given datagrams and keeps every command it takes.
+        /// </summary>
+        private sealed class ModuleAnswers : IDisposable
+        {
+            private readonly UdpClient socket = new UdpClient(new IPEndPoint(IPAddress.Loopback, 1500));
+            public volatile byte[][] Answers;
+            public readonly ConcurrentQueue<byte[]> Taken = new ConcurrentQueue<byte[]>();
+
+            public ModuleAnswers(params byte[][] answers)
+            {
+                Answers = answers;
+                new Thread(() =>
+                {
+                    try
+                    {
+                        for (IPEndPoint from = null; ; )
+                        {
+                            byte[] command = socket.Receive(ref from);
+                            Taken.Enqueue(command);
+                            if (command[2] == 1)
+                                foreach (byte[] answer in Answers) socket.Send(answer, answer.Length, from);
+                        }
+                    }
+                    catch (ObjectDisposedException) { }
+                    catch (SocketException) { }
+                }) { IsBackground = true }.Start();
+            }
+
+            public void Dispose()
+            {
+                socket.Close();
+            }
         }
 
         [Fact]
