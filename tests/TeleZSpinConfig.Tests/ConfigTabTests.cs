@@ -19,10 +19,10 @@ namespace TeleZSpinConfig.Tests
             Call(form, "buttonSearch_Click", null, EventArgs.Empty);
         }
 
-        private static void ShowRow(TeleZSpinForm form, int row)
+        private static void ShowRow(TeleZSpinForm form, int row, string status = "Settings displayed")
         {
             Call(form, "dataGridView1_CellContentClick", null, new DataGridViewCellEventArgs(1, row));
-            WaitFor(() => !Get<BackgroundWorker>(form, "backgroundWorkerGetDeviceInfo").IsBusy && Text(form, "textBoxStatus").StartsWith("Settings displayed"));
+            WaitFor(() => !Get<BackgroundWorker>(form, "backgroundWorkerGetDeviceInfo").IsBusy && Text(form, "textBoxStatus").StartsWith(status));
         }
 
         /// <summary>Searches two stand-in devices and shows the settings of the second.</summary>
@@ -146,8 +146,7 @@ namespace TeleZSpinConfig.Tests
                     devices.Start();
                     Search(form);
                 }
-                Call(form, "dataGridView1_CellContentClick", null, new DataGridViewCellEventArgs(1, 0));
-                WaitFor(() => !Get<BackgroundWorker>(form, "backgroundWorkerGetDeviceInfo").IsBusy && Text(form, "textBoxStatus").StartsWith("Error!"));
+                ShowRow(form, 0, "Error!");
                 Assert.StartsWith("Error! Unable to read settings for: [ TeleZSpin 1", Text(form, "textBoxStatus"));
                 Assert.False(Get<Button>(form, "buttonSaveSettings").Visible);
             });
@@ -168,8 +167,7 @@ namespace TeleZSpinConfig.Tests
 
                     module.Answers = new[] { other, robot };
                     Search(form);
-                    Call(form, "dataGridView1_CellContentClick", null, new DataGridViewCellEventArgs(1, 0));
-                    WaitFor(() => !Get<BackgroundWorker>(form, "backgroundWorkerGetDeviceInfo").IsBusy);
+                    ShowRow(form, 0, "Error!");
                     Assert.Equal(robot.Skip(9).Take(6), module.Taken.First(c => c[2] == 3).Skip(3).Take(6));
                 });
             }
