@@ -55,20 +55,21 @@ namespace TeleZSpinConfig.Tests
         protected static void OnUiThread(Action body)
         {
             Exception error = null;
-            using (ManualResetEventSlim done = new ManualResetEventSlim())
+            ManualResetEventSlim done = new ManualResetEventSlim();
+            uiWork.Add(() =>
             {
-                uiWork.Add(() =>
+                try { body(); }
+                catch (Exception e) { error = e; }
+                finally
                 {
-                    try { body(); }
-                    catch (Exception e) { error = e; }
-                    finally
-                    {
-                        foreach (Form form in Application.OpenForms.Cast<Form>().ToArray()) form.Dispose();
-                        done.Set();
-                    }
-                });
-                done.Wait();
-            }
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToArray()) form.Dispose();
+                    done.Set();
+                }
+            });
+            // A message box or a hang on the UI thread fails the test instead of stopping the run.
+            if (!done.Wait(TimeSpan.FromMinutes(1)))
+                throw new TimeoutException("UI thread still busy; open forms: "
+                    + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " '" + f.Text + "'")));
             if (error != null) throw new Exception("UI thread failed", error);
         }
 
