@@ -274,8 +274,8 @@ namespace TeleZPinConfig
             this.textBoxIPAddress.Name = "textBoxIPAddress";
             this.textBoxIPAddress.Size = new System.Drawing.Size(235, 20);
             this.textBoxIPAddress.TabIndex = 3;
-            this.textBoxIPAddress.Enter += new System.EventHandler(this.TeleSpinIPEnter);
-            this.textBoxIPAddress.Leave += new System.EventHandler(this.TeleSpinIPLeave);
+            this.textBoxIPAddress.Enter += new System.EventHandler(this.TeleZSpinIPEnter);
+            this.textBoxIPAddress.Leave += new System.EventHandler(this.TeleZSpinIPLeave);
             // 
             // label2
             // 

@@ -215,7 +215,7 @@ namespace TeleZPinConfig
             }
         }
 
-		private void backgroundWorkerGetDeviceInfo_SaveSettingsCompleted(object sender, RunWorkerCompletedEventArgs e)
+		private void backgroundWorkerSaveSettings_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
             // Shows the outcome that the worker stored. Any other value leaves the status text as
             // it was.
@@ -251,7 +251,7 @@ namespace TeleZPinConfig
 		/// An empty box is accepted without a prompt and sets no flag. An invalid entry is reverted
 		/// to the value saved on Enter.
 		/// </summary>
-		private void TeleSpinIPLeave(object sender, EventArgs e)
+		private void TeleZSpinIPLeave(object sender, EventArgs e)
         {
             if (this.textBoxIPAddress.Text != string.Empty)
             {
@@ -280,7 +280,7 @@ namespace TeleZPinConfig
 
 		}
 
-		private void TeleSpinIPEnter(object sender, EventArgs e)
+		private void TeleZSpinIPEnter(object sender, EventArgs e)
 		{
             // This is the value restored on a failed validation in the Leave handler, and the
             // baseline used to detect a real edit.

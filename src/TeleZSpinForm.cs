@@ -115,7 +115,7 @@ namespace TeleZPinConfig
             // -1 marks that no grid row has been selected yet.
             Globals.prevDataGridRow = -1;
             this.backgroundWorkerGetDeviceInfo.RunWorkerCompleted += backgroundWorkerGetDeviceInfo_RunWorkerCompleted;
-            this.backgroundWorkerSaveSettings.RunWorkerCompleted += backgroundWorkerGetDeviceInfo_SaveSettingsCompleted;
+            this.backgroundWorkerSaveSettings.RunWorkerCompleted += backgroundWorkerSaveSettings_RunWorkerCompleted;
             buttonSelectDevice1.Text = TeleZSpinConfig.Properties.Settings.Default.Device1Name;
             buttonSelectDevice2.Text = TeleZSpinConfig.Properties.Settings.Default.Device2Name;
             buttonSelectDevice3.Text = TeleZSpinConfig.Properties.Settings.Default.Device3Name;
