@@ -524,103 +524,103 @@ namespace TeleZPinConfig
 			// Slots 1 to 6 are filled in advance. Only a matching entry in the loop below fills
 			// slot 0 and reorders the rest. The fixed indexes assume the table has at least seven
 			// entries, each with a name at [0].
-			string[] newStr = new string[Globals.cameraProtocolTypes.Length];
+			string[] protocolComboBoxItems = new string[Globals.cameraProtocolTypes.Length];
 
-			newStr[1] = Globals.cameraProtocolTypes[1][0];
-			newStr[2] = Globals.cameraProtocolTypes[2][0];
-			newStr[3] = Globals.cameraProtocolTypes[3][0];
-			newStr[4] = Globals.cameraProtocolTypes[4][0];
-			newStr[5] = Globals.cameraProtocolTypes[5][0];
-			newStr[6] = Globals.cameraProtocolTypes[6][0];
+			protocolComboBoxItems[1] = Globals.cameraProtocolTypes[1][0];
+			protocolComboBoxItems[2] = Globals.cameraProtocolTypes[2][0];
+			protocolComboBoxItems[3] = Globals.cameraProtocolTypes[3][0];
+			protocolComboBoxItems[4] = Globals.cameraProtocolTypes[4][0];
+			protocolComboBoxItems[5] = Globals.cameraProtocolTypes[5][0];
+			protocolComboBoxItems[6] = Globals.cameraProtocolTypes[6][0];
 			// Rebuilds the list so the chosen protocol is first and the rest keep their original
 			// order. For example, choosing entry 3 gives 3, 0, 1, 2, 4, 5, 6. If no entry matches,
 			// slot 0 stays null.
 			for (int i = 0; i < Globals.cameraProtocolTypes.Length; i++)
 			{
-				string outStr = Globals.cameraProtocolTypes[i][0];
-				if (this.comboBoxProtocol.Text == outStr)
+				string compareStr = Globals.cameraProtocolTypes[i][0];
+				if (this.comboBoxProtocol.Text == compareStr)
 				{
 					if (i == 0)
 					{
-						newStr[0] = Globals.cameraProtocolTypes[0][0];
-						newStr[1] = Globals.cameraProtocolTypes[1][0];
-						newStr[2] = Globals.cameraProtocolTypes[2][0];
-						newStr[3] = Globals.cameraProtocolTypes[3][0];
-						newStr[4] = Globals.cameraProtocolTypes[4][0];
-						newStr[5] = Globals.cameraProtocolTypes[5][0];
-						newStr[6] = Globals.cameraProtocolTypes[6][0];
+						protocolComboBoxItems[0] = Globals.cameraProtocolTypes[0][0];
+						protocolComboBoxItems[1] = Globals.cameraProtocolTypes[1][0];
+						protocolComboBoxItems[2] = Globals.cameraProtocolTypes[2][0];
+						protocolComboBoxItems[3] = Globals.cameraProtocolTypes[3][0];
+						protocolComboBoxItems[4] = Globals.cameraProtocolTypes[4][0];
+						protocolComboBoxItems[5] = Globals.cameraProtocolTypes[5][0];
+						protocolComboBoxItems[6] = Globals.cameraProtocolTypes[6][0];
 						break;
 					}
 
 					if (i == 1)
 					{
-						newStr[0] = Globals.cameraProtocolTypes[1][0];
-						newStr[1] = Globals.cameraProtocolTypes[0][0];
-						newStr[2] = Globals.cameraProtocolTypes[2][0];
-						newStr[3] = Globals.cameraProtocolTypes[3][0];
-						newStr[4] = Globals.cameraProtocolTypes[4][0];
-						newStr[5] = Globals.cameraProtocolTypes[5][0];
-						newStr[6] = Globals.cameraProtocolTypes[6][0];
+						protocolComboBoxItems[0] = Globals.cameraProtocolTypes[1][0];
+						protocolComboBoxItems[1] = Globals.cameraProtocolTypes[0][0];
+						protocolComboBoxItems[2] = Globals.cameraProtocolTypes[2][0];
+						protocolComboBoxItems[3] = Globals.cameraProtocolTypes[3][0];
+						protocolComboBoxItems[4] = Globals.cameraProtocolTypes[4][0];
+						protocolComboBoxItems[5] = Globals.cameraProtocolTypes[5][0];
+						protocolComboBoxItems[6] = Globals.cameraProtocolTypes[6][0];
 						break;
 					}
 
 					if (i == 2)
 					{
-						newStr[0] = Globals.cameraProtocolTypes[2][0];
-						newStr[1] = Globals.cameraProtocolTypes[0][0];
-						newStr[2] = Globals.cameraProtocolTypes[1][0];
-						newStr[3] = Globals.cameraProtocolTypes[3][0];
-						newStr[4] = Globals.cameraProtocolTypes[4][0];
-						newStr[5] = Globals.cameraProtocolTypes[5][0];
-						newStr[6] = Globals.cameraProtocolTypes[6][0];
+						protocolComboBoxItems[0] = Globals.cameraProtocolTypes[2][0];
+						protocolComboBoxItems[1] = Globals.cameraProtocolTypes[0][0];
+						protocolComboBoxItems[2] = Globals.cameraProtocolTypes[1][0];
+						protocolComboBoxItems[3] = Globals.cameraProtocolTypes[3][0];
+						protocolComboBoxItems[4] = Globals.cameraProtocolTypes[4][0];
+						protocolComboBoxItems[5] = Globals.cameraProtocolTypes[5][0];
+						protocolComboBoxItems[6] = Globals.cameraProtocolTypes[6][0];
 						break;
 					}
 
 					if (i == 3)
 					{
-						newStr[0] = Globals.cameraProtocolTypes[3][0];
-						newStr[1] = Globals.cameraProtocolTypes[0][0];
-						newStr[2] = Globals.cameraProtocolTypes[1][0];
-						newStr[3] = Globals.cameraProtocolTypes[2][0];
-						newStr[4] = Globals.cameraProtocolTypes[4][0];
-						newStr[5] = Globals.cameraProtocolTypes[5][0];
-						newStr[6] = Globals.cameraProtocolTypes[6][0];
+						protocolComboBoxItems[0] = Globals.cameraProtocolTypes[3][0];
+						protocolComboBoxItems[1] = Globals.cameraProtocolTypes[0][0];
+						protocolComboBoxItems[2] = Globals.cameraProtocolTypes[1][0];
+						protocolComboBoxItems[3] = Globals.cameraProtocolTypes[2][0];
+						protocolComboBoxItems[4] = Globals.cameraProtocolTypes[4][0];
+						protocolComboBoxItems[5] = Globals.cameraProtocolTypes[5][0];
+						protocolComboBoxItems[6] = Globals.cameraProtocolTypes[6][0];
 						break;
 					}
 
 					if (i == 4)
 					{
-						newStr[0] = Globals.cameraProtocolTypes[4][0];
-						newStr[1] = Globals.cameraProtocolTypes[0][0];
-						newStr[2] = Globals.cameraProtocolTypes[1][0];
-						newStr[3] = Globals.cameraProtocolTypes[2][0];
-						newStr[4] = Globals.cameraProtocolTypes[3][0];
-						newStr[5] = Globals.cameraProtocolTypes[5][0];
-						newStr[6] = Globals.cameraProtocolTypes[6][0];
+						protocolComboBoxItems[0] = Globals.cameraProtocolTypes[4][0];
+						protocolComboBoxItems[1] = Globals.cameraProtocolTypes[0][0];
+						protocolComboBoxItems[2] = Globals.cameraProtocolTypes[1][0];
+						protocolComboBoxItems[3] = Globals.cameraProtocolTypes[2][0];
+						protocolComboBoxItems[4] = Globals.cameraProtocolTypes[3][0];
+						protocolComboBoxItems[5] = Globals.cameraProtocolTypes[5][0];
+						protocolComboBoxItems[6] = Globals.cameraProtocolTypes[6][0];
 						break;
 					}
 
 					if (i == 5)
 					{
-						newStr[0] = Globals.cameraProtocolTypes[5][0];
-						newStr[1] = Globals.cameraProtocolTypes[0][0];
-						newStr[2] = Globals.cameraProtocolTypes[1][0];
-						newStr[3] = Globals.cameraProtocolTypes[2][0];
-						newStr[4] = Globals.cameraProtocolTypes[3][0];
-						newStr[5] = Globals.cameraProtocolTypes[4][0];
-						newStr[6] = Globals.cameraProtocolTypes[6][0];
+						protocolComboBoxItems[0] = Globals.cameraProtocolTypes[5][0];
+						protocolComboBoxItems[1] = Globals.cameraProtocolTypes[0][0];
+						protocolComboBoxItems[2] = Globals.cameraProtocolTypes[1][0];
+						protocolComboBoxItems[3] = Globals.cameraProtocolTypes[2][0];
+						protocolComboBoxItems[4] = Globals.cameraProtocolTypes[3][0];
+						protocolComboBoxItems[5] = Globals.cameraProtocolTypes[4][0];
+						protocolComboBoxItems[6] = Globals.cameraProtocolTypes[6][0];
 						break;
 					}
 
 					if (i == 6)
 					{
-						newStr[0] = Globals.cameraProtocolTypes[6][0];
-						newStr[1] = Globals.cameraProtocolTypes[0][0];
-						newStr[2] = Globals.cameraProtocolTypes[1][0];
-						newStr[3] = Globals.cameraProtocolTypes[2][0];
-						newStr[4] = Globals.cameraProtocolTypes[3][0];
-						newStr[5] = Globals.cameraProtocolTypes[4][0];
-						newStr[6] = Globals.cameraProtocolTypes[5][0];
+						protocolComboBoxItems[0] = Globals.cameraProtocolTypes[6][0];
+						protocolComboBoxItems[1] = Globals.cameraProtocolTypes[0][0];
+						protocolComboBoxItems[2] = Globals.cameraProtocolTypes[1][0];
+						protocolComboBoxItems[3] = Globals.cameraProtocolTypes[2][0];
+						protocolComboBoxItems[4] = Globals.cameraProtocolTypes[3][0];
+						protocolComboBoxItems[5] = Globals.cameraProtocolTypes[4][0];
+						protocolComboBoxItems[6] = Globals.cameraProtocolTypes[5][0];
 						break;
 					}
 
@@ -630,7 +630,7 @@ namespace TeleZPinConfig
 			// The handler is detached while DataSource is replaced, because rebinding changes the
 			// selection and would otherwise re-enter this method and rebuild the list again.
 			this.comboBoxProtocol.SelectedIndexChanged -= new System.EventHandler(this.comboBoxProtocol_SelectedIndexChanged);
-			this.comboBoxProtocol.DataSource = newStr;
+			this.comboBoxProtocol.DataSource = protocolComboBoxItems;
 			this.comboBoxProtocol.SelectedIndexChanged += new System.EventHandler(this.comboBoxProtocol_SelectedIndexChanged);
 			// The protocol is written by the save worker only when this flag is set. It stays set
 			// until that save runs.

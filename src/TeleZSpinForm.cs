@@ -213,9 +213,9 @@ namespace TeleZPinConfig
             // rowClicked must already be set by the click handler before RunWorkerAsync, because
             // this thread only reads it.
             Globals.prevDataGridRow = rowClicked;
-            IOTfunctions  IOTTmp = new IOTfunctions();
-            IOTTmp.SetCommandBuff(Globals.multIOTList[rowClicked]);
-            if (!IOTTmp.DisplayBasicSettings(Globals.multIOTList[rowClicked]))
+            IOTfunctions  localIOT = new IOTfunctions();
+            localIOT.SetCommandBuff(Globals.multIOTList[rowClicked]);
+            if (!localIOT.DisplayBasicSettings(Globals.multIOTList[rowClicked]))
             {
                 e.Result = false;
             }
@@ -613,7 +613,7 @@ namespace TeleZPinConfig
             byte[] tmpByteArrayDevName = new byte[16];
             string devNameStr;
 
-            byte[] tmpByteArray = new byte[6];
+            byte[] macByteArray = new byte[6];
             string macStr;
 
             dataGridView1.Rows.Clear();
@@ -655,8 +655,8 @@ namespace TeleZPinConfig
 
                     // Bytes 9 to 14 hold the MAC address. BitConverter formats it as six
                     // dash-separated hex pairs, such as "00-1A-2B-3C-4D-5E".
-                    Buffer.BlockCopy(Globals.multIOTList[i], 9, tmpByteArray, 0, tmpByteArray.Length);
-                    macStr = BitConverter.ToString(tmpByteArray);
+                    Buffer.BlockCopy(Globals.multIOTList[i], 9, macByteArray, 0, macByteArray.Length);
+                    macStr = BitConverter.ToString(macByteArray);
                     dataGridView1.Rows[dataGridView1.Rows.Add(ipStr, devNameStr, macStr)].Tag = i;
                     labelClickOnDevice.Visible = true;
                     textBoxStatus.Text = "OK, " + dataGridView1.Rows.Count.ToString() + " Device(s) Found";
