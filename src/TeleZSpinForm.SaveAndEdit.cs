@@ -233,8 +233,7 @@ namespace TeleZPinConfig
             {
                 // The device name can carry trailing NUL characters, which are trimmed before it
                 // is shown.
-                string eraseMe = Globals.devName.Trim('\0');
-                this.textBoxStatus.Text = "No changed values, save not initiated [" + eraseMe + "]";
+                this.textBoxStatus.Text = "No changed values, save not initiated [" + Globals.devName.Trim('\0') + "]";
                 this.textBoxStatus.BackColor = System.Drawing.Color.Yellow;
             }
             // This is cleared after every save, whatever the result, so a work mode change counts

@@ -346,7 +346,7 @@ namespace TeleZPinConfig
             // after it is rebound. For example, choosing entry 1 gives the order 1, 2, 0.
             for (i = 0; i < Globals.workModeTypes.Length; i++)
             {
-                if (selectStr == workModeItems[i].ToString())
+                if (selectStr == workModeItems[i])
                 {
                     if (i == 0)
                     {
@@ -416,7 +416,7 @@ namespace TeleZPinConfig
                 if (workMode == Globals.com_tcpClient)
                 {
                     MessageBox.Show("Protocl Mode Error, Select correct Protocol Mode and Save", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    workMode = (byte)Globals.com_tcpServer;
+                    workMode = Globals.com_tcpServer;
                 }
             }
 
@@ -472,9 +472,7 @@ namespace TeleZPinConfig
         /// </summary>
         public string ReadFWVer()
         {
-            string fwStr = String.Empty;
-
-            fwStr = IOT.GetVersionNumber();
+            string fwStr = IOT.GetVersionNumber();
             if (fwStr.Contains("Error"))
             {
                 return (string.Empty);
