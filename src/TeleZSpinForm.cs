@@ -137,9 +137,9 @@ namespace TeleZPinConfig
             protocol = TeleZSpinConfig.Properties.Settings.Default.protocol;
             // Protocol codes 1 to 3 have labels. Any other stored value leaves the label text
             // unchanged.
-            if(protocol == 1) labelProtocol.Text = "VISCA";
-              else  if (protocol == 2) labelProtocol.Text = "Sony VISCA";
-              else  if (protocol == 3) labelProtocol.Text = "Serial VISCA";
+            if(protocol == Globals.VISCA) labelProtocol.Text = "VISCA";
+              else  if (protocol == Globals.SONY_VISCA) labelProtocol.Text = "Sony VISCA";
+              else  if (protocol == Globals.SERIAL_VISCA) labelProtocol.Text = "Serial VISCA";
             labelPort.Text = port.ToString();
             disableMouseLeave = false;
             
